@@ -1,0 +1,9 @@
+namespace MW2.Database
+{
+    public enum IconSize
+    {
+        Small,
+        Normal,
+        Large,
+    }
+}
