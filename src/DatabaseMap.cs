@@ -201,8 +201,8 @@ namespace MW2.Database
         
         /// <summary>
         /// Rebuilds the type-id cache from headers. It must run before any GetFiltered call, or
-        /// lookups log a warning and return nothing. Headers with isMono set are skipped here, so
-        /// the mono lookups, which only accept isMono headers, never find a match in this cache.
+        /// lookups log a warning and return nothing. Mono and scriptable headers share the cache;
+        /// each lookup keeps only its own kind by isMono.
         /// </summary>
         public void Initialize()
         {
@@ -210,7 +210,6 @@ namespace MW2.Database
             for (int i = 0; i < this.headers.Length; ++i)
             {
                 var header = this.headers[i];
-                if (header.isMono == true) continue;
                 
                 // One header can be registered under several type ids, for example its own type
                 // and its base types, so it may appear in several lists.
