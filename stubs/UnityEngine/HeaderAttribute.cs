@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine's UnityEngine.HeaderAttribute (the engine is not rebuilt): a caption
+// Stand-in for the Unity engine's UnityEngine.HeaderAttribute (the engine is not rebuilt): a
+// caption
 // that the inspector shows above a serialized field.
 namespace UnityEngine
 {

@@ -1,7 +1,8 @@
 namespace MW2.MapEditor
 {
     /// <summary>
-    /// Declared for DatabaseMap.destructibleObjectSource; the code that gives it members lies outside the database layer.
+    /// Declared for DatabaseMap.destructibleObjectSource; the code that gives it members
+    /// lies outside the database layer.
     /// </summary>
     public class DestructibleObject
     {
