@@ -297,16 +297,11 @@ namespace MW2.Database
         /// </summary>
         public T[] GetFiltered<T>(System.Func<T, bool> predicate = null) where T : MW2.Database.DatabaseItemBase
         {
-            List<DatabaseHeader> targetCache = null;
             // Must use the same hashing as the ids stored by the headers. Different full names can
             // collide, and the result is then filtered by the item is T check.
             var id = DatabaseMap.GetJavaHash(typeof(T).FullName);
-            List<DatabaseHeader> list;
-            if (this.cacheItems.TryGetValue(id, out list) == true)
-            {
-                targetCache = list;
-            }
-            if (targetCache != null)
+            List<DatabaseHeader> targetCache;
+            if (this.cacheItems.TryGetValue(id, out targetCache) == true)
             {
                 // A pooled list avoids per-call garbage; it is released only after ToArray has
                 // copied it.
@@ -333,14 +328,9 @@ namespace MW2.Database
         /// </summary>
         public T GetFilteredFirst<T>(System.Func<T, bool> predicate = null) where T : MW2.Database.DatabaseItemBase
         {
-            List<DatabaseHeader> targetCache = null;
             var id = DatabaseMap.GetJavaHash(typeof(T).FullName);
-            List<DatabaseHeader> list;
-            if (this.cacheItems.TryGetValue(id, out list) == true)
-            {
-                targetCache = list;
-            }
-            if (targetCache != null)
+            List<DatabaseHeader> targetCache;
+            if (this.cacheItems.TryGetValue(id, out targetCache) == true)
             {
                 for (int i = 0, cnt = targetCache.Count; i < cnt; ++i)
                 {
@@ -363,14 +353,9 @@ namespace MW2.Database
         /// </summary>
         public T[] GetFilteredMono<T>(System.Func<T, bool> predicate = null) where T : MW2.Database.DatabaseMonoItemBase
         {
-            List<DatabaseHeader> targetCache = null;
             var id = DatabaseMap.GetJavaHash(typeof(T).FullName);
-            List<DatabaseHeader> list;
-            if (this.cacheItems.TryGetValue(id, out list) == true)
-            {
-                targetCache = list;
-            }
-            if (targetCache != null)
+            List<DatabaseHeader> targetCache;
+            if (this.cacheItems.TryGetValue(id, out targetCache) == true)
             {
                 var items = ME.ListPool<T>.Get();
                 for (int i = 0, cnt = targetCache.Count; i < cnt; ++i)
@@ -394,14 +379,9 @@ namespace MW2.Database
         /// </summary>
         public T GetFilteredMonoFirst<T>(System.Func<T, bool> predicate = null) where T : MW2.Database.DatabaseMonoItemBase
         {
-            List<DatabaseHeader> targetCache = null;
             var id = DatabaseMap.GetJavaHash(typeof(T).FullName);
-            List<DatabaseHeader> list;
-            if (this.cacheItems.TryGetValue(id, out list) == true)
-            {
-                targetCache = list;
-            }
-            if (targetCache != null)
+            List<DatabaseHeader> targetCache;
+            if (this.cacheItems.TryGetValue(id, out targetCache) == true)
             {
                 for (int i = 0, cnt = targetCache.Count; i < cnt; ++i)
                 {
