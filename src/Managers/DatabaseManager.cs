@@ -126,9 +126,9 @@ namespace MW2.Database.Managers
         /// Gives read access to any field of the database map through a selector, for example db
         /// =&gt; db.grayscale.
         /// </summary>
-        public static T GetSource<T>(System.Func<DatabaseMap, T> predicate)
+        public static T GetSource<T>(System.Func<DatabaseMap, T> selector)
         {
-            return predicate(DatabaseManager.instance.database);
+            return selector(DatabaseManager.instance.database);
         }
     }
 }
