@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using MW2.Database.Managers;
-using MW2.Managers;
 
 namespace MW2.Starter
 {
@@ -17,9 +16,7 @@ namespace MW2.Starter
         public IEnumerator Start()
         {
             StartLinks.instance = this.startLinks;
-
-            IManager manager = this.databaseManager;
-            yield return manager.Initialize(null);
+            yield return this.databaseManager.Initialize(null);
         }
     }
 }
